@@ -36,6 +36,8 @@ namespace TelerikSample.Models
 
     public class TeamService
     {
+        Team _team;
+
         /// <summary>
         /// A new list is built on every call, so changes to returned teams never reach the next
         /// call; it always holds five teams with ids 1 to 5.
@@ -51,6 +53,14 @@ namespace TelerikSample.Models
             _teams.Add(new Team { Id = 5, TeamName = "Toronto Blue Jays", Location = "Toronto, Ontario", CreatedBy = "Alex", CreatedOn = new DateTime(2011, 03, 21) });
 
             return _teams;
+        }
+
+        /// <summary>
+        /// Holds the team in this service only; LoadTeams does not return it.
+        /// </summary>
+        public void Save(Team team)
+        {
+            _team = team;
         }
     }
 }
