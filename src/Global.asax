@@ -1,0 +1,1 @@
+<%@ Application Inherits="TelerikSample.MvcApplication" Language="C#" %>
